@@ -2,6 +2,7 @@ using System;
 using System.IO.Ports;
 using System.Drawing;
 using System.Windows.Forms;
+using v_util;
 
 namespace ボリュームコントロールユニット_01
 {

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
@@ -48,6 +49,11 @@ namespace ボリュームコントロールユニット_01
 
         public const int TM_KEISOKU_MAX = 10;
 
+        // 計測用の変数
+        public DateTime[] Keisoku_startDt_buf = new DateTime[10];
+        public int[] Keisoku_tmkeika_buf = new int[10];
+        public int[] Keisoku_time_dat_buf = new int[10];
+
         public const int JUSHIN_GD_TM = 100;
         public const int WAIT_TM1 = 1000;
         public const int WAIT_TM2 = 50;
@@ -63,6 +69,8 @@ namespace ボリュームコントロールユニット_01
 
         public int tx_point_1;
         public int tx_point_2;
+
+        public byte[] tx_buf = new byte[MAX_TX_BUF + 6];   //送信電文 (データ64byte + ヘッダ5byte + 0D)
 
         public int Tx_koban;
 
@@ -92,6 +100,7 @@ namespace ボリュームコントロールユニット_01
         public string Rx_Data_Dat_1;
         public string Rx_Data_buf_1;
 
+        public string[] rx_buf_1 = new string[MAX_RX_BUF];   //受信リングバッファ
         public int in_ix_1;
         public int tr_ix_1;
         public int nReadsize_1;
@@ -108,6 +117,7 @@ namespace ボリュームコントロールユニット_01
 
         public string Rx_Data_Dat_2;
 
+        public string[] rx_buf_2 = new string[MAX_RX_BUF];
         public int in_ix_2;
         public int tr_ix_2;
         public int nReadsize_2;
@@ -130,6 +140,8 @@ namespace ボリュームコントロールユニット_01
         private int peji_ix1;
         private int peji_ix2;
 
+        private string[,] moji_hairetsu_buf = new string[8, 5120];   //Volume 1-8 × 項番40 × 128
+
         private string Text_pojishon_Name;
 
         private int tabPageManager_inh;
@@ -138,9 +150,29 @@ namespace ボリュームコントロールユニット_01
         private int Tab3_ix;
         private int Tab3_kyosei_chenji;
         private int ReaioButton_Item_23_mode;
+        private bool[] ReaioButton_Item_1_buf = new bool[216];
+        private bool[,,] ReaioButton_Item_1_all_buf = new bool[2, 5, 216];   //モード × モジュール × 216
+        private bool[] ReaioButton_Item_2_buf = new bool[96];
+        private string[] Button_Item1_ok_cnt = new string[5] { "", "", "", "", "" };
         private TabPageManager _tabPageManager;
         private int dx;
 
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        //--------------------- 起動時 ---------------------------------------
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            tabControl_ini_1();
+            tabControl_ini_2();
+            tabControl_ini();
+            item_box_ini();
+            ini_file_read();
+            com_port_chk_1();
+            ver_jyouhou_dsp();
+        }
 
 
 

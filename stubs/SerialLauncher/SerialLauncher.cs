@@ -1,0 +1,73 @@
+// Stand-in for the event thread of the Windows serial driver. Mono 6.8's SerialPort never
+// raises DataReceived (its internal OnDataReceived is never called), so a program that reads
+// in its DataReceived handler gets nothing. This launcher starts a program's own entry point
+// and, as Windows does, raises DataReceived on a worker thread for each open SerialPort held
+// in a field of an open form, whenever bytes are waiting. The tests use DataReceivedPump too.
+using System;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace SerialLauncher
+{
+    public static class DataReceivedPump
+    {
+        static readonly MethodInfo OnDataReceived = typeof(SerialPort).GetMethod(
+            "OnDataReceived", BindingFlags.Instance | BindingFlags.NonPublic, null,
+            new[] { typeof(SerialDataReceivedEventArgs) }, null);
+        static readonly ConstructorInfo NewArgs = typeof(SerialDataReceivedEventArgs).GetConstructor(
+            BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(SerialData) }, null);
+        static Thread thread;
+
+        public static void Start()
+        {
+            if (thread != null) return;
+            thread = new Thread(Run) { IsBackground = true, Name = "DataReceivedPump" };
+            thread.Start();
+        }
+
+        static void Run()
+        {
+            while (true)
+            {
+                Thread.Sleep(1);
+                foreach (SerialPort port in OpenPorts())
+                {
+                    try
+                    {
+                        if (port.IsOpen && port.BytesToRead > 0)
+                            OnDataReceived.Invoke(port, new[] { NewArgs.Invoke(new object[] { SerialData.Chars }) });
+                    }
+                    catch (Exception) { } // the port was closed meanwhile
+                }
+            }
+        }
+
+        static SerialPort[] OpenPorts()
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().ToArray()
+                    .SelectMany(f => f.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                        .Where(x => x.FieldType == typeof(SerialPort))
+                        .Select(x => (SerialPort)x.GetValue(f)))
+                    .Where(p => p != null).ToArray();
+            }
+            catch (InvalidOperationException) { return new SerialPort[0]; } // forms changed meanwhile
+        }
+    }
+
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Assembly program = Assembly.LoadFrom(args[0]);
+            DataReceivedPump.Start();
+            MethodInfo main = program.EntryPoint;
+            main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { args.Skip(1).ToArray() });
+        }
+    }
+}
