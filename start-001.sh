@@ -1,6 +1,6 @@
 #!/bin/sh
 # Starts the stand-in unit (stubs/volume_unit.py) on a pseudo-terminal and 001_01 through
-# stubs/SerialLauncher, with the stand-in libraries of stubs/bin; under Xvfb when there is no
+# stubs/Launcher, with the stand-in libraries of stubs/bin; under Xvfb when there is no
 # DISPLAY. UNIT_MODEL (ATDM-0604a, ATDM-1012, P300, EX), UNIT_VERSION (a.b) and UNIT_PORT
 # choose the unit. The first start saves UNIT_PORT as the COM port in inidata.ini.
 set -e
@@ -12,5 +12,5 @@ trap 'kill $unit' EXIT
 cd "$top/001_01/bin/Debug/net48"
 [ -f inidata.ini ] || printf '[通信ポート設定_com1]\r\nTXT=%s\r\n' "$port" > inidata.ini
 export LD_PRELOAD="$top/stubs/bin/libkernel32_profile.so $top/stubs/bin/libpty_modem_lines.so"
-launch="mono $top/stubs/SerialLauncher/bin/Debug/net48/SerialLauncher.exe 001_01.exe"
+launch="mono $top/stubs/Launcher/bin/Debug/net48/Launcher.exe 001_01.exe"
 if [ -n "$DISPLAY" ]; then $launch; else xvfb-run -a -s "-screen 0 1280x1024x24" $launch; fi

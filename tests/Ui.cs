@@ -9,7 +9,7 @@ namespace Tests
 {
     /// <summary>
     /// One UI thread with its own message loop for every form of the tests, as a program's Main
-    /// has, and the serial event thread of SerialLauncher beside it.
+    /// has, and the serial event thread of stubs/Launcher beside it.
     /// </summary>
     static class Ui
     {
@@ -35,7 +35,7 @@ namespace Tests
                     thread.SetApartmentState(ApartmentState.STA);
                     thread.Start();
                     ready.WaitOne();
-                    SerialLauncher.DataReceivedPump.Start();
+                    Launcher.DataReceivedPump.Start();
                     return marshal;
                 }
             }

@@ -1202,13 +1202,13 @@ namespace ボリュームコントロールユニット_01
             }
             dt3 = 23;
             ix3 = 0;
-            // Each routing byte is parsed as a decimal value, converted to two hex digits, and
+            // Each routing byte is parsed from its hex text, converted back to two hex digits, and
             // each digit is expanded by dcm_hex_cov. The low digit's bits come first, then the
             // high digit's, giving 8 grid cells per byte. ix14 bytes fill ix14*8 cells of
             // ReaioButton_Item_1_buf.
             for (ix1 = 0; ix1 < ix14; ix1++)
             {
-                ix2 = System.Convert.ToInt16(cmid(Rx_Data_Dat_1, dt3 + (ix1 * 2), 2));
+                ix2 = System.Convert.ToInt16(cmid(Rx_Data_Dat_1, dt3 + (ix1 * 2), 2), 16);
                 str_wk = System.Convert.ToString(ix2, 16);
                 str_wk = str_wk.ToUpper();
                 str_wk = "00" + str_wk;

@@ -392,7 +392,7 @@ namespace ボリュームコントロールユニット_01
             this.tabControl3.Controls.Add(this.tabPage20);
             this.tabControl3.Controls.Add(this.tabPage21);
             this.tabControl3.ItemSize = new System.Drawing.Size(70, 25);
-            this.tabControl3.Location = new System.Drawing.Point(640, 68);
+            this.tabControl3.Location = new System.Drawing.Point(740, 68);
             this.tabControl3.Name = "tabControl3";
             this.tabControl3.SelectedIndex = 0;
             this.tabControl3.Size = new System.Drawing.Size(450, 29);

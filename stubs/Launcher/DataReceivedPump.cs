@@ -1,8 +1,8 @@
 // Stand-in for the event thread of the Windows serial driver. Mono 6.8's SerialPort never
 // raises DataReceived (its internal OnDataReceived is never called), so a program that reads
-// in its DataReceived handler gets nothing. This launcher starts a program's own entry point
-// and, as Windows does, raises DataReceived on a worker thread for each open SerialPort held
-// in a field of an open form, whenever bytes are waiting. The tests use DataReceivedPump too.
+// in its DataReceived handler gets nothing. As Windows does, this raises DataReceived on a
+// worker thread for each open SerialPort held in a field of an open form, whenever bytes are
+// waiting. The launcher starts it, and the tests use it too.
 using System;
 using System.IO.Ports;
 using System.Linq;
@@ -10,7 +10,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace SerialLauncher
+namespace Launcher
 {
     public static class DataReceivedPump
     {
@@ -56,18 +56,6 @@ namespace SerialLauncher
                     .Where(p => p != null).ToArray();
             }
             catch (InvalidOperationException) { return new SerialPort[0]; } // forms changed meanwhile
-        }
-    }
-
-    static class Program
-    {
-        [STAThread]
-        static void Main(string[] args)
-        {
-            Assembly program = Assembly.LoadFrom(args[0]);
-            DataReceivedPump.Start();
-            MethodInfo main = program.EntryPoint;
-            main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { args.Skip(1).ToArray() });
         }
     }
 }
