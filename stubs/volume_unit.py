@@ -6,7 +6,7 @@ unit's side of the protocol at the pace of 9600 baud: it ACKs (06) each PC frame
 54 58 HI LO LEN DATA[LEN] 0D, keeps what each write sets (P300 routing per module, WR-DX200
 routing, RS-232C settings, LED brightness) and answers the read request with its ACK and
 then the data frame(s) 52 58 00 00 LEN DATA[LEN] 0D built from that state, for the model
-and firmware version given at its start. A P300 answers with its five module frames, each
+and firmware version given at its start. It prints each setting it stores. A P300 answers with its five module frames, each
 after the PC's ACK of the one before.
 """
 import argparse
@@ -52,13 +52,21 @@ class Unit:
         elif command == 0x0002:
             module = data[0] - 1
             self.p300[module] = data[1:1 + len(self.p300[module])]
+            self.stored("P300 module %d" % (module + 1), self.p300[module])
         elif command == 0x0003:
             self.wr_dx200 = data[:12]
+            self.stored("WR-DX200", self.wr_dx200)
         elif command == 0x0004:
             self.rs232c = data[:3]
+            self.stored("RS-232C", self.rs232c)
         elif command == 0x0005:
             self.brightness = data[0]
+            self.stored("LED", data[:1])
         return b"\x06"
+
+    @staticmethod
+    def stored(what, data):
+        print("stored %s: %s" % (what, data.hex(" ")), flush=True)
 
     def ack(self):
         """The PC's ACK of a data frame: the next one follows."""

@@ -41,9 +41,16 @@ namespace Tests
             }
         }
 
-        public static T Run<T>(Func<T> f) { return (T)Marshal.Invoke(f); }
+        /// <summary>Runs f on the UI thread; a step still running after 30 s (say, behind a message box) fails.</summary>
+        public static T Run<T>(Func<T> f)
+        {
+            if (!Marshal.InvokeRequired) return f();
+            var step = System.Threading.Tasks.Task.Run(() => (T)Marshal.Invoke(f));
+            if (!step.Wait(30000)) throw new TimeoutException("the UI thread did not come back");
+            return step.Result;
+        }
 
-        public static void Run(Action a) { Marshal.Invoke(a); }
+        public static void Run(Action a) { Run(() => { a(); return 0; }); }
 
         /// <summary>Waits until the condition, read on the UI thread, holds.</summary>
         public static void Until(Func<bool> condition, int ms = 10000)

@@ -944,7 +944,9 @@ namespace ボリュームコントロールユニット_01
                         {
                             ix1 = 0;
                             // A non-number first field throws and is reported by the catch below.
-                            tabControl3.SelectedIndex =Convert.ToInt16(splitdata[ix1++]);     
+                            // The saved Tab3_ix is the module slot; its tab is one lower.
+                            Tab3_ix = Convert.ToInt16(splitdata[ix1++]);
+                            tabControl3.SelectedIndex = Tab3_ix - 1;
                             for (int ix =0;ix<2;ix++){
                                 for (ix2 = 0; ix2 < 5; ix2++)
                                 {
@@ -967,7 +969,7 @@ namespace ボリュームコントロールユニット_01
                             }
                             // The tab page is refreshed after all flags are loaded, so it reads
                             // the new buffer.
-                            tabControl3_Selecting_sub(tabControl3.SelectedIndex);
+                            tabControl3_Selecting_sub(Tab3_ix);
 
                             for (int i = 0; i < ComboBox_Item_1.Length; i++)
                             {
@@ -1040,6 +1042,7 @@ namespace ボリュームコントロールユニット_01
                 tabControl3.Visible = true;
 
             }else if(ReaioButton_Item_3[2].Checked){
+                ReaioButton_Item_3_MouseClick_sub(2,mod,1);
                 tabControl3.Visible = false;
             }else{
                 ReaioButton_Item_3_MouseClick_sub(0,mod,2);
