@@ -11,6 +11,6 @@ unit=$!
 trap 'kill $unit' EXIT
 cd "$top/001_01/bin/Debug/net48"
 [ -f inidata.ini ] || printf '[通信ポート設定_com1]\r\nTXT=%s\r\n' "$port" > inidata.ini
-export LD_PRELOAD="$top/stubs/bin/libkernel32_profile.so $top/stubs/bin/libpty_modem_lines.so"
+. "$top/stubs/mono-env"
 launch="mono $top/stubs/Launcher/bin/Debug/net48/Launcher.exe 001_01.exe"
 if [ -n "$DISPLAY" ]; then $launch; else xvfb-run -a -s "-screen 0 1280x1024x24" $launch; fi
