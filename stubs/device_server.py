@@ -7,8 +7,8 @@ address: an optional password, the banner, the settings dump on Enter, the Chang
 (0 Server, 1 Channel 1, 8 Exit without save, 9 Save and exit) and the prompts of each menu.
 It keeps its settings (IP address, gateway, netmask, port, remote IP and port, SendChar 1
 and 2) and changes them only on "Save and exit", answering "Parameters stored"; a new IP
-address takes effect for the next search and session. Like a slow device, it answers each
-input after a short delay; a line of the dump or menu ends in CR LF NUL.
+address takes effect for the next search and session. Like a small device, it answers each
+input after a short delay and spaces its outputs; a line of the dump or menu ends in CR LF NUL.
 """
 import argparse
 import ipaddress
@@ -16,7 +16,8 @@ import socket
 import threading
 import time
 
-DELAY = 0.05                   # the device's time to answer an input
+DELAY = 0.03                   # the device's time to answer an input
+GAP = 0.06                     # and at least this long between two of its outputs
 NL = "\r\n"
 
 
@@ -27,11 +28,13 @@ class Session:
         self.server, self.conn = server, conn
         self.rx = b""
         self.after_cr = False
+        self.last = 0.0
 
     # --- output
     def send(self, text):
-        time.sleep(DELAY)
+        time.sleep(max(DELAY, self.last + GAP - time.monotonic()))
         self.conn.sendall(text.encode("ascii"))
+        self.last = time.monotonic()
 
     def lines(self, *lines):
         for line in lines:
