@@ -58,12 +58,18 @@ namespace Tests
             Ui.Raise(list, "OnDoubleClick", EventArgs.Empty);
         }
 
-        void Connect(string args)
+        /// <summary>Starts the device server, searches and double-clicks it.</summary>
+        void Pick(string args)
         {
             device = Ui.StartStub("device_server.py", args);
             Open();
             Search();
             Select();
+        }
+
+        void Connect(string args)
+        {
+            Pick(args);
             Ui.Until(() => Status() == "TELNET 接続中");
         }
 
@@ -71,12 +77,7 @@ namespace Tests
         void Closed() { Ui.Until(() => Status() == "TELNET 待機中" && F<Button>("button2").Enabled, 20000); }
 
         /// <summary>The settings the device server says it stored.</summary>
-        string Stored()
-        {
-            string line;
-            while ((line = device.StandardOutput.ReadLine()) != null && !line.StartsWith("stored ")) { }
-            return line;
-        }
+        string Stored() { return Ui.Said(device, "stored "); }
 
         [Fact]
         public void Opens_waiting()
@@ -105,10 +106,7 @@ namespace Tests
         [Fact]
         public void A_device_outside_the_segment_shows_the_segment_box_until_OK()
         {
-            device = Ui.StartStub("device_server.py", "--ip 127.0.1.10");
-            Open();
-            Search();
-            Select();
+            Pick("--ip 127.0.1.10");
             var box = F<GroupBox>("groupBox1");
             Ui.Until(() => box.Visible);
             Assert.Contains("IPアドレスのセグメントを合わせて下さい", Ui.Run(() => string.Join("\n", box.Controls.Cast<Control>().Select(c => c.Text))));
@@ -133,10 +131,7 @@ namespace Tests
         [Fact]
         public void With_a_password_the_password_box_asks_for_it()
         {
-            device = Ui.StartStub("device_server.py", "--ip 127.0.0.10 --password secret");
-            Open();
-            Search();
-            Select();
+            Pick("--ip 127.0.0.10 --password secret");
             var box = F<GroupBox>("groupBox2");
             Ui.Until(() => box.Visible);
             Ui.Run(() => F<TextBox>("textBox2").Text = "secret");
@@ -148,10 +143,7 @@ namespace Tests
         [Fact]
         public void A_wrong_password_is_refused()
         {
-            device = Ui.StartStub("device_server.py", "--ip 127.0.0.10 --password secret");
-            Open();
-            Search();
-            Select();
+            Pick("--ip 127.0.0.10 --password secret");
             Ui.Until(() => F<GroupBox>("groupBox2").Visible);
             string message = null;
             Ui.Answer("", box => { message = Ui.Field<string>(box, "msgbox_text"); box.Controls.OfType<Button>().Single().PerformClick(); });

@@ -118,6 +118,19 @@ namespace Tests
             return p;
         }
 
+        /// <summary>The rest of the next line that a stand-in prints starting with prefix.</summary>
+        public static string Said(Process p, string prefix)
+        {
+            var line = System.Threading.Tasks.Task.Run(() =>
+            {
+                string l;
+                while ((l = p.StandardOutput.ReadLine()) != null && !l.StartsWith(prefix)) { }
+                return l;
+            });
+            if (!line.Wait(10000) || line.Result == null) throw new TimeoutException("the stand-in said no " + prefix);
+            return line.Result.Substring(prefix.Length);
+        }
+
         public static void Stop(Process p)
         {
             if (!p.HasExited) p.Kill();

@@ -69,17 +69,7 @@ namespace Tests
         }
 
         /// <summary>What the unit says it stored, as hex bytes.</summary>
-        string Stored(string what)
-        {
-            var line = System.Threading.Tasks.Task.Run(() =>
-            {
-                string l;
-                while ((l = unit.StandardOutput.ReadLine()) != null && !l.StartsWith("stored " + what + ": ")) { }
-                return l;
-            });
-            Assert.True(line.Wait(10000), "the unit stored no " + what);
-            return line.Result.Substring(("stored " + what + ": ").Length);
-        }
+        string Stored(string what) { return Ui.Said(unit, "stored " + what + ": "); }
 
         /// <summary>Answers the file dialog titled title with the path, as a user types it and presses the button.</summary>
         static void AnswerFile(string title, string path)
