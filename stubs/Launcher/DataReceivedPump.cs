@@ -4,6 +4,7 @@
 // worker thread for each open SerialPort held in a field of an open form, whenever bytes are
 // waiting. The launcher starts it, and the tests use it too.
 using System;
+using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
@@ -19,6 +20,7 @@ namespace Launcher
             new[] { typeof(SerialDataReceivedEventArgs) }, null);
         static readonly ConstructorInfo NewArgs = typeof(SerialDataReceivedEventArgs).GetConstructor(
             BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(SerialData) }, null);
+        static readonly Dictionary<Type, FieldInfo[]> portFields = new Dictionary<Type, FieldInfo[]>();
         static Thread thread;
 
         public static void Start()
@@ -50,12 +52,23 @@ namespace Launcher
             try
             {
                 return Application.OpenForms.Cast<Form>().ToArray()
-                    .SelectMany(f => f.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                        .Where(x => x.FieldType == typeof(SerialPort))
-                        .Select(x => (SerialPort)x.GetValue(f)))
+                    .SelectMany(f => PortFields(f.GetType()).Select(x => (SerialPort)x.GetValue(f)))
                     .Where(p => p != null).ToArray();
             }
             catch (InvalidOperationException) { return new SerialPort[0]; } // forms changed meanwhile
+        }
+
+        /// <summary>The SerialPort fields of a form's type, looked up once.</summary>
+        static FieldInfo[] PortFields(Type form)
+        {
+            FieldInfo[] fields;
+            if (!portFields.TryGetValue(form, out fields))
+            {
+                fields = form.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                    .Where(x => x.FieldType == typeof(SerialPort)).ToArray();
+                portFields[form] = fields;
+            }
+            return fields;
         }
     }
 }
