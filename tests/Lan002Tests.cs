@@ -101,6 +101,26 @@ namespace Tests
             Open();
             Ui.Run(() => F<Button>("button2").PerformClick());
             Ui.Until(() => F<ListBox>("listBox2").Items.Contains("No Devices Were Found!"), 30000);
+            Closed();
+            // a double-click with no device to pick starts nothing
+            Ui.Raise(F<ListBox>("listBox2"), "OnDoubleClick", EventArgs.Empty);
+            Assert.Equal("TELNET 待機中", Status());
+        }
+
+        [Fact]
+        public void A_device_that_refuses_the_session_is_given_up_and_the_receive_thread_ends()
+        {
+            device = Ui.StartStub("device_server.py", "--ip 127.0.0.10");
+            Open();
+            Search();
+            Ui.Stop(device);
+            string message = null;
+            Ui.Answer("エラー", box => { message = Ui.Field<string>(box, "msgbox_text"); box.Controls.OfType<Button>().Single().PerformClick(); });
+            Select();
+            Ui.Until(() => message != null, 15000);
+            Assert.Equal("TELNETデータ取得に失敗しました。", message);
+            Closed();
+            Ui.Until(() => !F<System.Threading.Thread>("thread_1").IsAlive, 2000);
         }
 
         [Fact]

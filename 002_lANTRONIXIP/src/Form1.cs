@@ -301,6 +301,7 @@ namespace lANTRONIX_IP設定
                 serverPort = 43282;
                 localPort = 43282;
                 serverEP = new IPEndPoint(IPAddress.Any, localPort);
+                udpClient_close();                         //前回の検索のソケットを閉じる
                 udpClient = new UdpClient();
                 udpClient.EnableBroadcast = false;
                 serverIPAddress_sp = "";
@@ -1511,7 +1512,9 @@ namespace lANTRONIX_IP設定
             }
             catch
             {
-
+                // A line that cannot be parsed is dropped with the lines before it; only the
+                // text after the last NUL, a line still arriving, is kept for the next pass.
+                Lan_Data_Dat = Lan_Data_Dat.Substring(Lan_Data_Dat.LastIndexOf('\0') + 1);
             }
         }
 
@@ -1545,22 +1548,24 @@ namespace lANTRONIX_IP設定
             int recv_dt;
             char s;
             string sss;
+            Color setsuzoku_color = Color.White;        //このスレッドの接続状態（label1の色はUIスレッドで表示）
 
             try
             {
-                telnet_ip = IP_add_a1.Text + "." + IP_add_a2.Text + "." + IP_add_a3.Text + "." + IP_add_a4.Text;
+                telnet_ip = (string)this.Invoke((Func<string>)delegate { return IP_add_a1.Text + "." + IP_add_a2.Text + "." + IP_add_a3.Text + "." + IP_add_a4.Text; });
             }
             catch { }
 
             // The module's setup console is reached on TCP port 9999 at the address taken from
-            // IP_add_a1..a4 when the thread starts.
+            // IP_add_a1..a4, read on the UI thread when the thread starts.
             telnet_bps = 9999;
-            while (true)
+            while (kuraianto_Thread_stop == 0)
             {
-                // label1's colour doubles as the connection state between the threads. Green means
-                // connected, and yellow means closed after a stop request, which state 1001
-                // watches. While it is not green, the loop keeps trying to connect.
-                if (label1.BackColor != Color.Green)
+                // setsuzoku_color is this thread's connection state, and label1 shows it through
+                // BeginInvoke on the UI thread. Green means connected, and yellow means closed
+                // after a stop request, which state 1001 watches. While it is not green, the loop
+                // keeps trying to connect, until a stop request.
+                if (setsuzoku_color != Color.Green)
                 {
                     try
                     {
@@ -1572,7 +1577,8 @@ namespace lANTRONIX_IP設定
                         // reads.
                         ns.ReadTimeout = 1;
                         ns.WriteTimeout = 1;
-                        label1.BackColor = Color.Green;              //確認用
+                        setsuzoku_color = Color.Green;
+                        this.BeginInvoke((MethodInvoker)delegate { label1.BackColor = Color.Green; });   //確認用
 
                         Encoding enc = System.Text.Encoding.UTF8;
                         System.IO.MemoryStream ms = new System.IO.MemoryStream();
@@ -1581,15 +1587,15 @@ namespace lANTRONIX_IP設定
                         int resSize = 0;
                         while (true)
                         {
-                            // Setting kuraianto_Thread_stop to 1 from the UI thread is the only
-                            // way out of this loop. The thread closes the stream and the socket,
-                            // marks label1 yellow, then aborts itself.
+                            // Setting kuraianto_Thread_stop to 1 from the UI thread ends this loop:
+                            // the thread closes the stream and the socket, marks label1 yellow,
+                            // then aborts itself. The module closing the connection ends it too.
                             if (kuraianto_Thread_stop == 1)
                             {
                                 ns.Close();                              //NetworkStreame閉じる
                                 ns.Dispose();
                                 tcp.Close();
-                                label1.BackColor = Color.Yellow;         //確認用
+                                this.BeginInvoke((MethodInvoker)delegate { label1.BackColor = Color.Yellow; });  //確認用
                                 thread_1.Abort();
 
                                 break;
@@ -1600,6 +1606,7 @@ namespace lANTRONIX_IP設定
                             {
                                 resSize = 0;
                                 resSize = ns.Read(resBytes, 0, resBytes.Length);
+                                if (resSize == 0) break;                 //相手から切断された
                             }
                             catch { }
 
@@ -2367,7 +2374,9 @@ namespace lANTRONIX_IP設定
             foreach (NetworkInterface n in adapters)
             {
                 // Only adapters whose name contains "イーサネット" count. The last one enumerated
-                // decides the 自動/手動 label and the adapter name used by the WMI calls.
+                // decides the 自動/手動 label and the adapter name used by the WMI calls. An
+                // adapter without IPv4 (a tunnel, say) has no IPv4 properties and is skipped.
+                if (!n.Supports(NetworkInterfaceComponent.IPv4)) continue;
                 if (n.GetIPProperties().GetIPv4Properties().IsDhcpEnabled)
                 {
                     if (n.Name.IndexOf("イーサネット") >= 0)
@@ -2925,8 +2934,9 @@ namespace lANTRONIX_IP設定
             delimiter = new char[1] { '.' };
             // The list entry is "IP  MAC". The part before the first space is split into the four
             // target octets. Double-clicking an entry without a dotted address, such as the
-            // not-found message, throws here.
+            // not-found message or no entry at all, changes nothing.
             buf1 = buf0[0].Split(delimiter);
+            if (buf1.Length < 4) { listBox2_DoubleClick_inh = 0; return; }
 
             IP_add_a1.Text = buf1[0];
             IP_add_a2.Text = buf1[1];
