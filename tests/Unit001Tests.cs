@@ -132,8 +132,12 @@ namespace Tests
         {
             Connect("ATDM-0604a");
             Click(F<Button>("button2"));
-            Assert.False(Ui.Run(() => F<System.IO.Ports.SerialPort>("serialPort1").IsOpen));
+            var port = F<System.IO.Ports.SerialPort>("serialPort1");
+            Assert.False(Ui.Run(() => port.IsOpen));
             Assert.True(Ui.Run(() => F<Button>("button1").Enabled && !Item1(1).Enabled && !F<Button>("button2").Enabled));
+            // Windows' serial event thread may still raise DataReceived for the closed port
+            var received = typeof(Form1).GetMethod("serialPort1_DataReceived", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            System.Threading.Tasks.Task.Run(() => received.Invoke(form, new object[] { port, null })).Wait();
         }
 
         [Fact]
@@ -218,21 +222,23 @@ namespace Tests
             var tabs = F<TabControl>("tabControl3");
             var led = F<ComboBox[]>("ComboBox_Item_3")[0];
             var baud = F<ComboBox[]>("ComboBox_Item_1")[0];
+            var lan = F<TextBox[]>("Text_Box_Item_2")[0];
             Ui.Run(() => tabs.SelectedIndex = 3);
             ClickCell(cells[0 * 8 + 7]);
-            Ui.Run(() => { led.SelectedItem = "45%"; baud.SelectedItem = "19200"; });
+            Ui.Run(() => { led.SelectedItem = "45%"; baud.SelectedItem = "19200"; lan.Text = "１９２"; });
             var file = Path.Combine(dir, "settings.txt");
             AnswerFile("Save As", file);
             Menu("ファイル書込みToolStripMenuItem");
             Assert.Equal(2174, File.ReadAllText(file).Split(',').Length);
 
-            Ui.Run(() => { tabs.SelectedIndex = 0; led.SelectedItem = "100%"; baud.SelectedItem = "9600"; });
+            Ui.Run(() => { tabs.SelectedIndex = 0; led.SelectedItem = "100%"; baud.SelectedItem = "9600"; lan.Text = "-----"; });
             AnswerFile("Open", file);
             Menu("ファイル読込ToolStripMenuItem");
             Assert.Equal(3, Ui.Run(() => tabs.SelectedIndex));
             Assert.Equal(new[] { 8, 2, 3, 4, 5, 6, 7, 0 }, Grid().Take(8));
             Assert.Equal("45%", Ui.Run(() => led.Text));
             Assert.Equal("19200", Ui.Run(() => baud.Text));
+            Assert.Equal("１９２", Ui.Run(() => lan.Text));
             Assert.True(Ui.Run(() => F<RadioButton[]>("ReaioButton_Item_3")[1].Checked && F<GroupBox[]>("GroupBox_Item_1")[1].Visible && tabs.Visible));
         }
 

@@ -1455,7 +1455,7 @@ namespace ボリュームコントロールユニット_01
                 Label_Item_21[i].TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                 Label_Item_21[i].BackColor = System.Drawing.Color.White;
                 Label_Item_21[i].BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-                Label_Item_21[i].Left = 3 + 0 + 256 - 4;
+                Label_Item_21[i].Left = 240 + 20 + 19 - (265 - 4);   //フェーダ列(Label_Item_22)の左隣
                 GroupBox_Item_1[0].Controls.Add(Label_Item_21[i]);
                 switch (i)
                 {
@@ -1502,8 +1502,8 @@ namespace ボリュームコントロールユニット_01
                 Label_Item_22[i].TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                 Label_Item_22[i].BackColor = System.Drawing.Color.White;
                 Label_Item_22[i].BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-                // Left 279 puts these labels just right of Label_Item_21, which starts at 255 and
-                // is 261 wide, so the two columns overlap.
+                // Left 279 puts these labels just right of Label_Item_21, which starts at 18 and
+                // is 261 wide.
                 Label_Item_22[i].Left = 240 + 20 + 19;
                 GroupBox_Item_1[0].Controls.Add(Label_Item_22[i]);
                 switch (i)

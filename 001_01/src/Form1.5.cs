@@ -351,9 +351,9 @@ namespace ボリュームコントロールユニット_01
         {
             // The byte count is taken before the read, so bytes that arrive after this wait for
             // the next event.
-            nReadsize_1 = serialPort1.BytesToRead;      //-- 読み込みﾊﾞｲﾄ数 -- 
             try
             {              
+                nReadsize_1 = serialPort1.BytesToRead;      //-- 読み込みﾊﾞｲﾄ数 -- 
                 // A buffer of ReadBufferSize is always large enough for BytesToRead bytes.
                 rcvData_1 = new byte[serialPort1.ReadBufferSize];
                 serialPort1.Read(rcvData_1, 0, nReadsize_1);     //-- FIFO読み込み --
@@ -380,8 +380,8 @@ namespace ボリュームコントロールユニット_01
                 // Portが閉じているにも関わらず、イベントハンドラが呼ばれることがあるので
                 // その場合はPortをもう一度閉じて開く
                 serialPort1.Close();
-                // Open can throw here as well, and nothing catches it inside this handler.
-                serialPort1.Open();
+                // Open can throw here as well (the port is gone); the port then stays closed.
+                try { serialPort1.Open(); } catch { }
             }
         }
 
@@ -440,6 +440,7 @@ namespace ボリュームコントロールユニット_01
             sf.LineAlignment = StringAlignment.Center;
             e.Graphics.FillRectangle(bc, e.Bounds);
             e.Graphics.DrawString(tabName, e.Font, fc, e.Bounds, sf);
+            sf.Dispose();
         }
 //------------- ﾀﾌﾞｺﾝﾄﾛｰﾙ 初期化   1行 ------------------
 
@@ -480,6 +481,7 @@ namespace ボリュームコントロールユニット_01
             sf.LineAlignment = StringAlignment.Center;
             e.Graphics.FillRectangle(bc, e.Bounds);
             e.Graphics.DrawString(tabName, e.Font, fc, e.Bounds, sf);
+            sf.Dispose();
         }
 //------------ 個別のＲＡＭｅｒｒｏｒ・ＲＯＭｅｒｒｏｒ・警報発生表示　初期化 ------
         private void GroupBox_Item_4_inh_sub(int dt)
@@ -758,9 +760,8 @@ namespace ボリュームコントロールユニット_01
             label53.BackColor = Color.Gray;
             int ix =0;
             for(;ix<(64);ix++){
-                // A label's Text property returns "" rather than null even when empty, so this
-                // test passes whenever a label exists, and paste is always enabled.
-                if(Label_Item_COPY_1[ix].Text != null){
+                // Paste is enabled once a copy has put text in the clipboard labels.
+                if(Label_Item_COPY_1[ix].Text != "" || Label_Item_COPY_2[ix].Text != ""){
                     label53.Enabled = true;
                     label53.BackColor = Color.White;
                     label69.BackColor = Color.White;
@@ -896,9 +897,8 @@ namespace ボリュームコントロールユニット_01
                 str = str +Text_Box_Item_2[4].Text;
 
                 System.IO.StreamWriter SW = null;
-                // CreateText writes UTF-8, but the loader reads Shift_JIS, so only ASCII text
-                // comes back the same.
-                SW = System.IO.File.CreateText(saveFileDialog1.FileName); //--- 指定ファイルに書き出し ---
+                // Written in Shift_JIS, as the loader reads it.
+                SW = new System.IO.StreamWriter(saveFileDialog1.FileName, false, System.Text.Encoding.GetEncoding("Shift_JIS")); //--- 指定ファイルに書き出し ---
                 try
                 {
                     SW.WriteLine(str);//--- 改行して書き出す ---

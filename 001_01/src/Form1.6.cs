@@ -19,9 +19,8 @@ namespace ボリュームコントロールユニット_01{
         {
             // The read count is taken before the buffer is sized, so bytes that arrive later stay
             // queued for the next event.
-            nReadsize_2 = serialPort2.BytesToRead;
-
             try{
+                nReadsize_2 = serialPort2.BytesToRead;
                 rcvData_2 = new byte[serialPort2.ReadBufferSize];
                 serialPort2.Read(rcvData_2, 0, nReadsize_2);
                 for (int ix = 0; ix < nReadsize_2; ix++){
@@ -47,8 +46,8 @@ namespace ボリュームコントロールユニット_01{
             catch
             {
 
-                serialPort1.Close();
-                serialPort1.Open();
+                serialPort2.Close();
+                try { serialPort2.Open(); } catch { }
             }
 
         }
@@ -130,7 +129,6 @@ namespace ボリュームコントロールユニット_01{
                         }
                         else
                         {
-                            button_OK_sub(2);
                             si_write_all = 7;
                         }
                     }
@@ -1009,7 +1007,15 @@ namespace ボリュームコントロールユニット_01{
             ack_rx_flg_1 = "";
             ack_machi_flg_1 = 1;
 
-            serialPort1.Write(tx_buf, 0, (6 + bs));
+            try
+            {
+                serialPort1.Write(tx_buf, 0, (6 + bs));
+            }
+            catch
+            {
+                serialPort1.Close();
+
+            }
 
             Keisoku_tm_start((int)Keisoku_Tm.TM_02, SETTEI_GD_TM);
 
@@ -1399,6 +1405,7 @@ namespace ボリュームコントロールユニット_01{
             sfo.LineAlignment = StringAlignment.Center;
             e.Graphics.FillRectangle(bsh_w, e.Bounds);
             e.Graphics.DrawString(sTabName, e.Font, bsh, e.Bounds, sfo);
+            sfo.Dispose();
 
         }
 
