@@ -22,10 +22,7 @@ namespace ボリュームコントロールユニット_01
                 // Each pass reads one 2-character field; field ix starts at character 11 + 2*ix,
                 // so the 12 fields cover characters 11 through 34 of the received text.
                 kd = Convert.ToInt16(cmid(Rx_Data_Dat_1,11+(ix*2),2));
-              // The value is re-rendered in the radix held by TM_KEISOKU_MAX;
-              // Convert.ToString(int, int) accepts only 2, 8, 10 or 16 and throws for any other
-              // base.
-              dk2 =  Convert.ToString(kd,TM_KEISOKU_MAX);
+              dk2 =  Convert.ToString(kd,10);
               dk2 = dk2.ToUpper();       // 大文字
               // Padding with two zeros and then keeping the right two characters gives a fixed
               // width, so a single digit such as "4" becomes "04".
@@ -403,8 +400,7 @@ namespace ボリュームコントロールユニット_01
        {
             tabControl1.Width = 904;
             tabControl1.Top =35;
-            // The left edge reuses the TM_KEISOKU_MAX value as a pixel offset.
-            tabControl1.Left = TM_KEISOKU_MAX;
+            tabControl1.Left = 10;
 
             tabControl1.SizeMode = TabSizeMode.Fixed;
             tabControl1.ItemSize = new Size(75,35);
@@ -447,8 +443,7 @@ namespace ボリュームコントロールユニット_01
        private void tabControl_ini_2()
        {
             tabControl2.Width = 385;
-            // The top edge reuses the TEXT_LEFT_1 value as a pixel offset.
-            tabControl2.Top = TEXT_LEFT_1;
+            tabControl2.Top = 65;
             tabControl2.Left = 75;
 
             tabControl2.SizeMode = TabSizeMode.Fixed;
@@ -642,8 +637,8 @@ namespace ボリュームコントロールユニット_01
         int end_ix;
         int ix;
 //------行番追随の計算更新 -------------
-            start_ix = 1 + (e.TabPageIndex*TM_KEISOKU_MAX);
-            end_ix = start_ix + TM_KEISOKU_MAX;
+            start_ix = 1 + (e.TabPageIndex*10);
+            end_ix = start_ix + 10;
             for(ix=start_ix;ix<end_ix;ix++){
               Label_Item_7[ix-start_ix].Text = Convert.ToString(ix);
             }
@@ -661,10 +656,10 @@ namespace ボリュームコントロールユニット_01
             if(tabPageManager_inh == 1)
             {return;}
             int ix;
-            // Each second-level page takes 128*TM_KEISOKU_MAX slots in the buffer; slot = page
+            // Each second-level page takes 128*10 slots in the buffer; slot = page
             // offset + box index, so the buffer row must be at least that offset plus
             // Text_Box_Item_1.Length long.
-            ix = ix2 * (64*TM_KEISOKU_MAX)*2;
+            ix = ix2 * (64*10)*2;
             for(int i=0;i< Text_Box_Item_1.Length;i++){
                 moji_hairetsu_buf[ix1,i+ix] = Text_Box_Item_1[i].Text;
             }
@@ -674,7 +669,7 @@ namespace ボリュームコントロールユニット_01
         private void Item_buf_Text_Box_set(int ix1,int ix2)
         {
             int ix;
-            ix = ix2 * (64*TM_KEISOKU_MAX)*2;
+            ix = ix2 * (64*10)*2;
             for(int i=0;i< Text_Box_Item_1.Length;i++){
                 Text_Box_Item_1[i].Text = moji_hairetsu_buf[ix1,i+ix];
             }
@@ -770,7 +765,7 @@ namespace ボリュームコントロールユニット_01
             // The menu is moved 100 pixels up near the bottom so it stays on screen.
             if(top_x > 596){top_x = top_x -100;}
             groupBox3.Top = top_x;
-            groupBox3.Left = TEMMETSU_TM;
+            groupBox3.Left = 200;
         }
 //--------------------------
         private void label54_Click(object sender, EventArgs e)

@@ -179,8 +179,8 @@ namespace ボリュームコントロールユニット_01
             else
             {
                 // Audio mode allows only one cell per column as well as per row: every cell in
-                // column dt % 8 across TEXT_HEIGHT rows is cleared before the new cell is set.
-                for (int i = 0; i < TEXT_HEIGHT; i++)
+                // column dt % 8 across 26 rows is cleared before the new cell is set.
+                for (int i = 0; i < 26; i++)
                 {
                     ix = (i * 8) + dt2;
                     ReaioButton_Item_1[ix].Checked = false;
@@ -217,7 +217,7 @@ namespace ボリュームコントロールユニット_01
             for (int ix1 = 1; ix1 < 5; ix1++)
             {
                 // Counts set cells in the first column of each of rows 0-25 for modules 1-4 in
-                // mode layer 1. A total above TM_KEISOKU_MAX shows the warning label.
+                // mode layer 1. A total above 10 shows the warning label.
                 for (int dt = 0; dt < 208; dt += 8)
                 {
                     if (ReaioButton_Item_1_all_buf[1, ix1, dt])
@@ -226,7 +226,7 @@ namespace ボリュームコントロールユニット_01
                     }
                 }
             }
-            if (cnt > TM_KEISOKU_MAX)
+            if (cnt > 10)
             {
                 Label_Item_10[13].Visible = true;
             }
@@ -326,7 +326,7 @@ namespace ボリュームコントロールユニット_01
                 Button_Item1[4].BackColor = Color.FromArgb(192, 0, 0);
             }
             button_All_Write();
-            // dt below 3 hides the detail tab pages 1-9 and TM_KEISOKU_MAX, and sets
+            // dt below 3 hides the detail tab pages 1-10, and sets
             // tabPageManager_inh while they are hidden. Other values show them again and go back
             // to tab 0. mod2 0 hides the main tab control, 1 and 2 show group dt.
             if (dt < 3)
@@ -368,7 +368,7 @@ namespace ボリュームコントロールユニット_01
                 _tabPageManager.ChangeTabPageVisible(7, false);
                 _tabPageManager.ChangeTabPageVisible(8, false);
                 _tabPageManager.ChangeTabPageVisible(9, false);
-                _tabPageManager.ChangeTabPageVisible(TM_KEISOKU_MAX, false);
+                _tabPageManager.ChangeTabPageVisible(10, false);
             }
             else
             {
@@ -381,7 +381,7 @@ namespace ボリュームコントロールユニット_01
                 _tabPageManager.ChangeTabPageVisible(7, true);
                 _tabPageManager.ChangeTabPageVisible(8, true);
                 _tabPageManager.ChangeTabPageVisible(9, true);
-                _tabPageManager.ChangeTabPageVisible(TM_KEISOKU_MAX, true);
+                _tabPageManager.ChangeTabPageVisible(10, true);
                 tabPageManager_inh = 0;
                 tabControl1.SelectedIndex = 0;
             }
@@ -862,7 +862,7 @@ namespace ボリュームコントロールユニット_01
                 Button_Item1[1].Text = "読出し";
                 Button_Item1[1].Width = 60;
                 Button_Item1[1].Height = 30;
-                Button_Item1[1].Top = TM_KEISOKU_MAX;
+                Button_Item1[1].Top = 10;
                 Button_Item1[1].Left = 180;
                 Button_Item1[1].ForeColor = System.Drawing.Color.Black;
                 Button_Item1[1].BackColor = System.Drawing.Color.Cyan;
@@ -1168,7 +1168,7 @@ namespace ボリュームコントロールユニット_01
             //intellimix_P300_set
             if (dt2 == 1) //音声のパルス
             {
-                ix14 = TEXT_HEIGHT;
+                ix14 = 26;
             }
             else //AtoDのパルス
             {

@@ -402,9 +402,9 @@ namespace lANTRONIX_IP設定
                     my_Ip_henkou();
                     my_ip_add_get_2();
                     
-                    // TM_KEISOKU_MAX is 10, which is the state that shows the result list. It then
-                    // parks in state 15, which has no case, until a list entry is double-clicked.
-                    si_Telnet_rx = TM_KEISOKU_MAX;
+                    // State 10 shows the result list. It then parks in state 15, which has no
+                    // case, until a list entry is double-clicked.
+                    si_Telnet_rx = 10;
                     break;
                 case 10:
                     statusStrip_dsp("LANゲット選択下さい。");
@@ -556,9 +556,7 @@ namespace lANTRONIX_IP設定
                     break;
                 case 44:
                     if (settei_henko == 1) Telnet_cr_tx(S_IP_add_a4.Text + "\r\n"); else Telnet_cr_tx("\r\n");
-                    // TELNET_TX_WAIT_TM0 is 50, and here it is used as the next state: the gateway
-                    // step. It is not used as a delay.
-                    si_Telnet_rx = TELNET_TX_WAIT_TM0;
+                    si_Telnet_rx = 50;
                     break;
                 case 50:
                     // Both branches set settei_henko = 1, so the gateway question is always
