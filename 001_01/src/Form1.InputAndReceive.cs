@@ -630,9 +630,9 @@ namespace ボリュームコントロールユニット_01
             write_all_main();
             //受信処理
             Rx_jushin_Main_1();
-            // A zero result from timer 4 is taken as the end of the wait started by
+            // A zero result from timer TM_05 is taken as the end of the wait started by
             // intellmix_P300_set. The tab reset then happens only in states 2 and 3.
-            if (Keisoku_tm_chk(4) == 0)
+            if (Keisoku_tm_chk((int)Keisoku_Tm.TM_05) == 0)
             {
                 if (Tab3_kyosei_chenji == 2 || Tab3_kyosei_chenji == 3)
                 {
@@ -768,15 +768,15 @@ namespace ボリュームコントロールユニット_01
                 {
                     torikomi_ix_next_1(); //受信ｲﾝﾃﾞﾝｽ更新
                 }
-                // Each processed byte restarts watchdog 0 for 100; if a frame is left part-way and
+                // Each processed byte restarts watchdog TM_01 for JUSHIN_GD_TM; if a frame is left part-way and
                 // the watchdog expires, the check below sends NAK and resets to state 0.
-                Keisoku_tm_start(0, 100); //ack又はデータ受信監視開始処理
+                Keisoku_tm_start((int)Keisoku_Tm.TM_01, JUSHIN_GD_TM); //ack又はデータ受信監視開始処理
             }
 
             //受信時間オーバー処理
             if (si_Rx_jushin_Main_1 > 0)
             {
-                if (Keisoku_tm_chk(0) == 0)
+                if (Keisoku_tm_chk((int)Keisoku_Tm.TM_01) == 0)
                 {
                     nak_tx_flg = 1;
                     si_Rx_jushin_Main_1 = 0;
@@ -1178,14 +1178,15 @@ namespace ボリュームコントロールユニット_01
             {
                 // The module number is read as decimal, not hex, and made zero-based. It then
                 // moves Tab3_kyosei_chenji from 1 to 2 on module 0, and from 2 to 3 on module 4,
-                // each time starting timer 4. timer1_Tick resets the tab when that timer runs out.
+                // each time starting timer TM_05. timer1_Tick resets the tab when that timer runs
+                // out.
                 moji_cun = System.Convert.ToInt16(cmid(Rx_Data_Dat_1, 19, 2)) - 1; //モジュールナンバー
                 if (moji_cun == 0)
                 {
                     if (Tab3_kyosei_chenji == 1)
                     {
                         Tab3_kyosei_chenji = 2;
-                        Keisoku_tm_start(4, 1000);
+                        Keisoku_tm_start((int)Keisoku_Tm.TM_05, WAIT_TM1);
                     }
                 }
                 else if (moji_cun == 4)
@@ -1193,7 +1194,7 @@ namespace ボリュームコントロールユニット_01
                     if (Tab3_kyosei_chenji == 2)
                     {
                         Tab3_kyosei_chenji = 3;
-                        Keisoku_tm_start(4, WAIT_TM2);
+                        Keisoku_tm_start((int)Keisoku_Tm.TM_05, WAIT_TM2);
                     }
                 }
             }

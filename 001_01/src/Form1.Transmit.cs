@@ -68,7 +68,7 @@ namespace ボリュームコントロールユニット_01{
             {
                 case 1:
                     setsuzokukikisentaku_TX();
-                    Keisoku_tm_start((int)Keisoku_Tm.TM_04, 1000);
+                    Keisoku_tm_start((int)Keisoku_Tm.TM_04, SETTEI_READ_GD_TM);
                     si_write_all = 2;
                     break;
                 case 2:
@@ -1080,7 +1080,7 @@ namespace ボリュームコントロールユニット_01{
             {
                 // The read flag and timer are set before the write so that a reply arriving right
                 // away is already expected.
-                Keisoku_tm_start((int)Keisoku_Tm.TM_04, 1000);
+                Keisoku_tm_start((int)Keisoku_Tm.TM_04, SETTEI_READ_GD_TM);
                 setteiyomidashi_flg = 1;
 
                 serialPort1.Write(tx_buf, 0, 7);

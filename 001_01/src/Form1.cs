@@ -50,9 +50,9 @@ namespace ボリュームコントロールユニット_01
         public const int TM_KEISOKU_MAX = 10;
 
         // 計測用の変数
-        public DateTime[] Keisoku_startDt_buf = new DateTime[10];
-        public int[] Keisoku_tmkeika_buf = new int[10];
-        public int[] Keisoku_time_dat_buf = new int[10];
+        public DateTime[] Keisoku_startDt_buf = new DateTime[TM_KEISOKU_MAX];
+        public int[] Keisoku_tmkeika_buf = new int[TM_KEISOKU_MAX];
+        public int[] Keisoku_time_dat_buf = new int[TM_KEISOKU_MAX];
 
         public const int JUSHIN_GD_TM = 100;
         public const int WAIT_TM1 = 1000;

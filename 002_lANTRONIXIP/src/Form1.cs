@@ -76,9 +76,9 @@ namespace lANTRONIX_IP設定
         public string[] mac_add_dat = new string[6];
 
         // 計測用の変数
-        public DateTime[] Keisoku_startDt_buf = new DateTime[10];
-        public int[] Keisoku_tmkeika_buf = new int[10];
-        public int[] Keisoku_time_dat_buf = new int[10];
+        public DateTime[] Keisoku_startDt_buf = new DateTime[TM_KEISOKU_MAX];
+        public int[] Keisoku_tmkeika_buf = new int[TM_KEISOKU_MAX];
+        public int[] Keisoku_time_dat_buf = new int[TM_KEISOKU_MAX];
 
         int udpClient_close_flg = 0;
         int si_Telnet_rx = 0;         //サブルーチンＩＤ番号
