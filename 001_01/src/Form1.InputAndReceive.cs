@@ -145,8 +145,6 @@ namespace ボリュームコントロールユニット_01
         //サブルーチン分割(1D)
         private void ReaioButton_Item_1_MouseClick_sub(int dt)
         {
-            int dt2 = dt % 8;
-
             if (ReaioButton_Item_23_mode == 0 || Tab3_ix == 0)
             {
                 ReaioButton_Item_1_MouseClick_sub_1(dt);
@@ -462,7 +460,6 @@ namespace ボリュームコントロールユニット_01
             int dt;
             int dt2 = 0;
             dt = System.Convert.ToInt16(((TextBox)sender).Name);
-            string key_dt = ((TextBox)sender).Text;
             if (e.KeyCode == Keys.Right)
             {
                 if (dt < 4)
@@ -603,7 +600,7 @@ namespace ボリュームコントロールユニット_01
                 sel_com = 1;
 
                 serialPort1.PortName = comboBox1.Text;
-                serialPort1.BaudRate = System.Convert.ToInt32(9600);
+                serialPort1.BaudRate = 9600;
 
                 serialPort1.Open();
                 // The chosen port name is saved to inidata.ini only after Open succeeds, so a port

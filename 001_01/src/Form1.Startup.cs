@@ -15,13 +15,6 @@ namespace ボリュームコントロールユニット_01
         /// </summary>
         public void ini_file_read()
         {
-            string val = "";
-            string[] stArrayData;
-
-            // val is empty here, so the split yields one empty element and nothing below reads it.
-            val = val.Replace("\r", "");
-            stArrayData = val.Split(',');
-
             StringBuilder str = new StringBuilder(1024);
             //現在の作業ディレクトリ（今回はデバッグディレクトリ）の取得
             setDirectory = System.Environment.CurrentDirectory;

@@ -1968,8 +1968,7 @@ namespace lANTRONIX_IP設定
 
             try
             {
-                string uu = remoteEP.Address.ToString();
-                serverIPAddress_sp = uu;
+                serverIPAddress_sp = remoteEP.Address.ToString();
 
                 if (serverIPAddress_sp != "")
                 {
