@@ -1160,7 +1160,7 @@ namespace ボリュームコントロールユニット_01
             int ix1, ix2, ix3, ix14;
             int dt3;
             string str_wk, str_wk2, str_wk3;
-            int moji_cun = 0;
+            int module_ix = 0;
 
             //intellimix_P300_set
             if (dt2 == 1) //音声のパルス
@@ -1177,8 +1177,8 @@ namespace ボリュームコントロールユニット_01
                 // moves Tab3_kyosei_chenji from 1 to 2 on module 0, and from 2 to 3 on module 4,
                 // each time starting timer TM_05. timer1_Tick resets the tab when that timer runs
                 // out.
-                moji_cun = System.Convert.ToInt16(cmid(Rx_Data_Dat_1, 19, 2)) - 1; //モジュールナンバー
-                if (moji_cun == 0)
+                module_ix = System.Convert.ToInt16(cmid(Rx_Data_Dat_1, 19, 2)) - 1; //モジュールナンバー
+                if (module_ix == 0)
                 {
                     if (Tab3_kyosei_chenji == 1)
                     {
@@ -1186,7 +1186,7 @@ namespace ボリュームコントロールユニット_01
                         Keisoku_tm_start((int)Keisoku_Tm.TM_05, WAIT_TM1);
                     }
                 }
-                else if (moji_cun == 4)
+                else if (module_ix == 4)
                 {
                     if (Tab3_kyosei_chenji == 2)
                     {
@@ -1253,13 +1253,13 @@ namespace ボリュームコントロールユニット_01
             }
             // Module 0 in mode 0 copies the grid into both mode layers, so the two layers start
             // out the same. Any other case writes only the current mode's layer for this module.
-            if (ReaioButton_Item_23_mode == 0 && moji_cun == 0) //疑似エクストラＡＩＮは　Analog Input1のみ設定する
+            if (ReaioButton_Item_23_mode == 0 && module_ix == 0) //疑似エクストラＡＩＮは　Analog Input1のみ設定する
             {
                 // 216 cells are copied, which covers 27 routing bytes times 8, including cell 208.
                 for (ix3 = 0; ix3 < 216; ix3++)
                 {
-                    ReaioButton_Item_1_all_buf[0, moji_cun, ix3] = ReaioButton_Item_1_buf[ix3];
-                    ReaioButton_Item_1_all_buf[1, moji_cun, ix3] = ReaioButton_Item_1_buf[ix3];
+                    ReaioButton_Item_1_all_buf[0, module_ix, ix3] = ReaioButton_Item_1_buf[ix3];
+                    ReaioButton_Item_1_all_buf[1, module_ix, ix3] = ReaioButton_Item_1_buf[ix3];
                 }
 
             }
@@ -1268,7 +1268,7 @@ namespace ボリュームコントロールユニット_01
                 //エクストラ
                 for (ix3 = 0; ix3 < 216; ix3++)
                 {
-                    ReaioButton_Item_1_all_buf[ReaioButton_Item_23_mode, moji_cun, ix3] = ReaioButton_Item_1_buf[ix3];
+                    ReaioButton_Item_1_all_buf[ReaioButton_Item_23_mode, module_ix, ix3] = ReaioButton_Item_1_buf[ix3];
                 }
             }
         }

@@ -586,8 +586,8 @@ namespace ボリュームコントロールユニット_01{
         private void Intellimix_300_TX()
         {
 
-            int ix1, ix2, boseki, mask_bit;
-            int ch_num = 27, ch_num2 = 27, szp_eye = 5, szp_eye2 = 1;
+            int ix1, ix2, bs, mask_bit;
+            int ch_num = 27, ch_num2 = 27, cr_base = 5, module_num = 1;
             
 
             switch (Tab3_ix)
@@ -595,32 +595,32 @@ namespace ボリュームコントロールユニット_01{
                 case 0:
                     ch_num = 27;
                     ch_num2 = 27;
-                    szp_eye2 = 1;
-                    szp_eye = 5;
+                    module_num = 1;
+                    cr_base = 5;
                     break;
                 case 1:
                     ch_num = 28;
                     ch_num2 = 27;
-                    szp_eye2 = 2;
-                    szp_eye = 6;
+                    module_num = 2;
+                    cr_base = 6;
                     break;
                 case 2:
                     ch_num = 28;
                     ch_num2 = 27;
-                    szp_eye2 = 3;
-                    szp_eye = 6;
+                    module_num = 3;
+                    cr_base = 6;
                     break;
                 case 3:
                     ch_num = 28;
                     ch_num2 = 27;
-                    szp_eye2 = 4;
-                    szp_eye = 6;
+                    module_num = 4;
+                    cr_base = 6;
                     break;
                 case 4:
                     ch_num = 28;
                     ch_num2 = 27;
-                    szp_eye2 = 5;
-                    szp_eye = 6;
+                    module_num = 5;
+                    cr_base = 6;
                     break;
             }
 
@@ -629,7 +629,7 @@ namespace ボリュームコントロールユニット_01{
             tx_buf[2] = 0x00;
             tx_buf[3] = 0x02;
             tx_buf[4] = (byte)ch_num;
-            tx_buf[5] = (byte)szp_eye2;
+            tx_buf[5] = (byte)module_num;
   
             // Column 26, which covers buttons 208 to 215, is not user set. Its first button
             // mirrors ReaioButton_Item_5[1], and the rest are cleared before encoding.
@@ -642,7 +642,7 @@ namespace ボリュームコントロールユニット_01{
             ReaioButton_Item_1[214].Checked = false;
             ReaioButton_Item_1[215].Checked = false;
 
-            boseki = 0;
+            bs = 0;
 
             for (ix1 = 0; ix1 < ch_num2; ix1++)
             {
@@ -656,14 +656,14 @@ namespace ボリュームコントロールユニット_01{
                     }
                 }
                 // The masks start at byte 6 because byte 5 holds the tab value.
-                tx_buf[6 + boseki] = (byte)mask_bit;
-                boseki = boseki + 1;
+                tx_buf[6 + bs] = (byte)mask_bit;
+                bs = bs + 1;
 
             }
 
             // For tabs 1 to 4, the terminator lands at 6 + 27 = 33, which is the last of the
             // ch_num + 6 = 34 bytes written.
-            tx_buf[szp_eye + boseki] = 0x0d;
+            tx_buf[cr_base + bs] = 0x0d;
 
             ack_machi_flg_1 = 1;
             ack_rx_flg_1 = "";
@@ -700,14 +700,14 @@ namespace ボリュームコントロールユニット_01{
         private void Wr_Sd20_TX()
         {
 
-            int ix1, ix2, boseki, mask_bit;
+            int ix1, ix2, bs, mask_bit;
 
             tx_buf[0] = 0x54;
             tx_buf[1] = 0x58;
             tx_buf[2] = 0x00;
             tx_buf[3] = 0x03;
             tx_buf[4] = 12;
-            boseki = 0;
+            bs = 0;
             for (ix1 = 0; ix1 < 12; ix1++)
             {
                 mask_bit = 0;
@@ -717,11 +717,11 @@ namespace ボリュームコントロールユニット_01{
                             mask_bit = 1 << ix2;
                     }
                 }
-                tx_buf[5 + boseki] = (byte)mask_bit;
-                boseki = boseki + 1;
+                tx_buf[5 + bs] = (byte)mask_bit;
+                bs = bs + 1;
 
             }
-            tx_buf[5 + boseki] = 0x0d;
+            tx_buf[5 + bs] = 0x0d;
 
             ack_machi_flg_1 = 1;
             ack_rx_flg_1 = "";

@@ -1148,7 +1148,7 @@ namespace lANTRONIX_IP設定
             string[] buf4;
             string[] buf5;
             char[] delimiter; //区切り文字を要素とする配列
-            int bps;
+            int port_no;
 
             // syori is always empty here, so these splits yield one empty element each. The buf
             // arrays get their real contents only inside the parse below.
@@ -1250,8 +1250,8 @@ namespace lANTRONIX_IP設定
 
                             delimiter = new char[1] { '\r' };
                             buf2 = buf1[1].Split(delimiter);
-                            bps = System.Convert.ToInt32(buf2[0]);
-                            S_Tcp_Port.Text = System.Convert.ToString(bps);
+                            port_no = System.Convert.ToInt32(buf2[0]);
+                            S_Tcp_Port.Text = System.Convert.ToString(port_no);
                             telnet_rx_ok[3] = "OK";
                             baudate_rx_flg = 0;
 
@@ -1298,8 +1298,8 @@ namespace lANTRONIX_IP設定
                             // The remote port is the third space-separated token of the second
                             // comma field, cut at the CR.
                             buf4 = buf3[2].Split(delimiter);
-                            bps = System.Convert.ToInt32(buf4[0]);
-                            S_Setuzoku_Port.Text = System.Convert.ToString(bps);
+                            port_no = System.Convert.ToInt32(buf4[0]);
+                            S_Setuzoku_Port.Text = System.Convert.ToString(port_no);
 
                             // The port text is kept here so S_Setuzoku_Port_chk can later show red
                             // only when the port differs from what the module reported.
@@ -1541,7 +1541,7 @@ namespace lANTRONIX_IP設定
         private void kuraianto_Thread()
         {
             string telnet_ip = "";
-            int telnet_bps;
+            int telnet_port;
             int dsp_ix;
             int recv_dt;
             char s;
@@ -1556,7 +1556,7 @@ namespace lANTRONIX_IP設定
 
             // The module's setup console is reached on TCP port 9999 at the address taken from
             // IP_add_a1..a4, read on the UI thread when the thread starts.
-            telnet_bps = 9999;
+            telnet_port = 9999;
             while (kuraianto_Thread_stop == 0)
             {
                 // setsuzoku_color is this thread's connection state, and label1 shows it through
@@ -1567,7 +1567,7 @@ namespace lANTRONIX_IP設定
                 {
                     try
                     {
-                        tcp = new TcpClient(telnet_ip, telnet_bps);  //アドレス、ポート指定してエラー内容：リモート コンピューターが接続を拒否したため、接続できませんでした。
+                        tcp = new TcpClient(telnet_ip, telnet_port);  //アドレス、ポート指定してエラー内容：リモート コンピューターが接続を拒否したため、接続できませんでした。
 
                         ns = tcp.GetStream();                        //GetStream()メソッドでNetworkStreamを取得する
                         // The 1 ms read timeout turns Read into a poll. Timeouts are swallowed and
